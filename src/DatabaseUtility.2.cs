@@ -1,0 +1,58 @@
+using System;
+using System.Windows.Forms;
+using MySqlConnector;
+
+namespace RPGQuest
+{
+    /// <summary>
+    /// Single factory for the database connections the forms use. Each call builds and opens a new
+    /// connection.
+    /// </summary>
+    public static class DatabaseUtility
+    {
+        /// <summary>
+        /// If Open fails, the error is shown and the unopened connection is still returned. Null is
+        /// returned only when building the connection string throws.
+        /// </summary>
+        public static MySqlConnection CreateConnection()
+        {
+            try
+            {
+                string serveur = "203.0.113.10";
+                uint port = 29115;
+                string utilisateur = "application";
+                string motDePasse = "CHANGE_ME_PASSWORD";
+                string database = "rpgquest";
+
+                // Construction de la chaîne de connexion
+                var builder = new MySqlConnectionStringBuilder
+                {
+                    Server = serveur,
+                    Port = port,
+                    UserID = utilisateur,
+                    Password = motDePasse,
+                    Database = database
+                };
+
+                MySqlConnection maConnexion = new MySqlConnection(builder.ConnectionString);
+
+                try
+                {
+                    maConnexion.Open();
+                    Console.WriteLine("Connexion à la base de données réussie!");
+                }
+                catch (MySqlException ex)
+                {
+                    MessageBox.Show("Erreur de connexion à la base de données : " + ex.Message, "Erreur de connexion");
+                }
+
+                return maConnexion;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erreur de lecture du fichier de configuration : " + ex.Message, "Erreur de configuration");
+                return null;
+            }
+        }
+    }
+}

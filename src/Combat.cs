@@ -119,9 +119,7 @@ namespace RPGQuest
         {
             connection.Open();
         }
-        // The test adds the experience of only one monster, while the else branch credits one
-        // monster's experience per monster killed.
-        if (CalculateLevel(monPerso.Exp() + unMonstre.Exp + maQuete.Exp) > monPerso.Level()) //Si le personnage a atteint le nv supérieur grâce aux gains d'exp
+        if (CalculateLevel(monPerso.Exp() + (unMonstre.Exp * (nb_monstreTT-maQuete.NB_Monstres)) + maQuete.Exp) > monPerso.Level()) //Si le personnage a atteint le nv supérieur grâce aux gains d'exp
         {
                 Console.WriteLine(PMClasse);
             using (MySqlCommand command = new MySqlCommand("UPDATE personnages SET niveau = @niveau, experience = @experience, pointscompetences = @pntcomp, pointssorts = @PS, pointsVie = @PV, pointsMagie = @PM WHERE id = @id", connection))
@@ -239,7 +237,7 @@ namespace RPGQuest
                     // The image file name is the monster's name, relative to the working
                     // directory. A missing file only shows a message, and the fight continues
                     // without the image.
-                    PicMonstre.Image = Image.FromFile(@"Monstres\" + unMonstre.Text + ".png");
+                    PicMonstre.Image = Image.FromFile(@"Monstres/" + unMonstre.Text + ".png");
                     PicMonstre.SizeMode = PictureBoxSizeMode.StretchImage;
                 }
                 catch (Exception ex)
@@ -354,7 +352,7 @@ namespace RPGQuest
                 // Charge l'image du personnage en fonction de sa classe
                 try
                 {
-                    picPlayer.Image = Image.FromFile(@"Classes\" + monPerso.classe + ".png");
+                    picPlayer.Image = Image.FromFile(@"Classes/" + monPerso.classe + ".png");
                     picPlayer.SizeMode = PictureBoxSizeMode.StretchImage;
                 }
                 catch (Exception ex)

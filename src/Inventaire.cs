@@ -273,15 +273,15 @@ namespace RPGQuest
                 try
                 {
                     // Charger l'image de l'armure
-                    picArmure.Image = Image.FromFile($"Armures\\{monPerso.Armure()}.png");
+                    picArmure.Image = Image.FromFile($"Armures/{monPerso.Armure()}.png");
                     picArmure.SizeMode = PictureBoxSizeMode.StretchImage;
 
                     // Charger l'image de l'arme
-                    picArme.Image = Image.FromFile($"Armes\\{monPerso.Arme()}.png");
+                    picArme.Image = Image.FromFile($"Armes/{monPerso.Arme()}.png");
                     picArme.SizeMode = PictureBoxSizeMode.StretchImage;
 
                     // Charger l'image de la classe
-                    picClasse.Image = Image.FromFile($"Classes\\{monPerso.Classe()}.png");
+                    picClasse.Image = Image.FromFile($"Classes/{monPerso.Classe()}.png");
                     picClasse.SizeMode = PictureBoxSizeMode.StretchImage;
                 }
                 catch (System.Exception ex)

@@ -538,6 +538,8 @@ public class Shop : Form
 
         AchatArme = true;
 
+        loadStatsApres();
+
         picArmes.Show();
 
         // A price of 0 means no item is loaded, so no picture is attempted.
@@ -547,7 +549,7 @@ public class Shop : Form
             {
                 // The path is relative to the working directory and is built from the displayed
                 // name plus ".png".
-                picArmes.Image = Image.FromFile("Armes\\" + CBArme.Text + ".png"); // Mets ton fichier dans le dossier d'exécution
+                picArmes.Image = Image.FromFile("Armes/" + CBArme.Text + ".png"); // Mets ton fichier dans le dossier d'exécution
                 picArmes.SizeMode = PictureBoxSizeMode.StretchImage;  // redimensionner l'image pour l'adapter à la PictureBox
             }
             catch (Exception ex)
@@ -567,6 +569,8 @@ public class Shop : Form
 
         Achatarmure = true;
 
+        loadStatsApres();
+
         picArmures.Show();
 
         try
@@ -575,7 +579,7 @@ public class Shop : Form
             // the same either way.
             if (monArmure.Prix != 0)
             {
-                picArmures.Image = Image.FromFile("Armures\\" + CBArmure.Text + ".png"); // Mets ton fichier dans le dossier d'exécution
+                picArmures.Image = Image.FromFile("Armures/" + CBArmure.Text + ".png"); // Mets ton fichier dans le dossier d'exécution
                 picArmures.SizeMode = PictureBoxSizeMode.StretchImage;  // redimensionner l'image pour l'adapter à la PictureBox
             }
         }
@@ -587,6 +591,32 @@ public class Shop : Form
 
 
 
+
+    /// <summary>
+    /// Shows the totals with the chosen items in place of the equipped ones, by the rule of
+    /// loadPerso's query. An item with a price of 0 is no item, so the equipped one stays.
+    /// </summary>
+    private void loadStatsApres()
+    {
+        int force = monPerso.Force();
+        int magie = monPerso.Magie();
+        int defense = monPerso.Defense();
+
+        if (monArme.Prix != 0)
+        {
+            force += (monArme.Force - monPerso.armeForce) * (int)IDArme;
+            magie += (monArme.Magie - monPerso.armeMagie) * (int)IDArme;
+            defense += monArme.Defense - monPerso.armeDefense;
+        }
+
+        if (monArmure.Prix != 0)
+        {
+            magie += (monArmure.Magie - monPerso.armureMagie) * (int)IDArmure;
+            defense += monArmure.Defense - monPerso.armureDefense;
+        }
+
+        StatsApres.Text = $"Stats apres achat :\n\nForce : {force}\n\nMagie : {magie}\n\nDefense : {defense}";
+    }
 
     private void Acheter_Click(object sender, EventArgs e)
     {
@@ -658,6 +688,8 @@ public class Shop : Form
         
         AchatArme = false;
 
+        loadStatsApres();
+
         picArmes.Hide();
 
     }
@@ -673,6 +705,8 @@ public class Shop : Form
         CBArmure.SelectedIndex = -1;
 
         Achatarmure = false;
+
+        loadStatsApres();
 
         picArmures.Hide();
     }

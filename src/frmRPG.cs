@@ -28,55 +28,25 @@ namespace RPGQuest
         public frmRPG()
         {
             InitializeComponent();
-            loadClasses();
-            loadArmes();
-            loadArmures();
+            loadListes();
         }
 
-        private void loadClasses()
+        /// <summary>
+        /// Fills the three lists with every class, weapon and armour.
+        /// </summary>
+        private void loadListes()
         {
             try
             {
-                MySqlDataAdapter da = new MySqlDataAdapter("SELECT id, nom FROM classes", connection);
-                DataTable dt = new DataTable();
-                da.Fill(dt);
-                foreach (DataRow row in dt.Rows)
+                foreach (DataRow row in lire("SELECT id, nom FROM classes").Rows)
                 {
                     CBClasse.Items.Add(new Classe { Text = row["nom"].ToString(), Value = Convert.ToInt32(row["id"]) });
                 }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Erreur lors du chargement des données : " + ex.Message, "Erreur de chargement");
-            }
-        }
-
-        private void loadArmes()
-        {
-            try
-            {
-                MySqlDataAdapter da = new MySqlDataAdapter("SELECT id, nom, type FROM armes", connection);
-                DataTable dt = new DataTable();
-                da.Fill(dt);
-                foreach (DataRow row in dt.Rows)
+                foreach (DataRow row in lire("SELECT id, nom, type FROM armes").Rows)
                 {
                     CBArme.Items.Add(new Arme { Text = row["nom"].ToString(), Value = Convert.ToInt32(row["id"]), Type = row["type"].ToString() });
                 }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Erreur lors du chargement des données : " + ex.Message, "Erreur de chargement");
-            }
-        }
-
-        private void loadArmures()
-        {
-            try
-            {
-                MySqlDataAdapter da = new MySqlDataAdapter("SELECT id, nom FROM armures", connection);
-                DataTable dt = new DataTable();
-                da.Fill(dt);
-                foreach (DataRow row in dt.Rows)
+                foreach (DataRow row in lire("SELECT id, nom FROM armures").Rows)
                 {
                     CBArmure.Items.Add(new Armure { Text = row["nom"].ToString(), Value = Convert.ToInt32(row["id"]) });
                 }
@@ -85,6 +55,13 @@ namespace RPGQuest
             {
                 MessageBox.Show("Erreur lors du chargement des données : " + ex.Message, "Erreur de chargement");
             }
+        }
+
+        private DataTable lire(string query)
+        {
+            DataTable dt = new DataTable();
+            new MySqlDataAdapter(query, connection).Fill(dt);
+            return dt;
         }
 
         private void Creer_Click(object sender, EventArgs e)

@@ -109,9 +109,9 @@ namespace RPGQuest
     }
 
     /// <summary>
-    /// Saves the fight's outcome. It is called both on a win and on the character's death, so quest
-    /// experience is credited in both cases. It opens the shared connection if needed and leaves it
-    /// open.
+    /// Saves the fight's outcome. It is called both on a win and on the character's death; the
+    /// quest experience is credited only on a win, when no monster remains. It opens the shared
+    /// connection if needed and leaves it open.
     /// </summary>
     private void MajPerso()
     {
@@ -119,7 +119,8 @@ namespace RPGQuest
         {
             connection.Open();
         }
-        if (CalculateLevel(monPerso.Exp() + (unMonstre.Exp * (nb_monstreTT-maQuete.NB_Monstres)) + maQuete.Exp) > monPerso.Level()) //Si le personnage a atteint le nv supérieur grâce aux gains d'exp
+        int expQuete = maQuete.NB_Monstres == 0 ? maQuete.Exp : 0; // Une défaite ne rapporte pas l'exp de la quête
+        if (CalculateLevel(monPerso.Exp() + (unMonstre.Exp * (nb_monstreTT-maQuete.NB_Monstres)) + expQuete) > monPerso.Level()) //Si le personnage a atteint le nv supérieur grâce aux gains d'exp
         {
                 Console.WriteLine(PMClasse);
             using (MySqlCommand command = new MySqlCommand("UPDATE personnages SET niveau = @niveau, experience = @experience, pointscompetences = @pntcomp, pointssorts = @PS, pointsVie = @PV, pointsMagie = @PM WHERE id = @id", connection))
@@ -143,9 +144,9 @@ namespace RPGQuest
             using (MySqlCommand command = new MySqlCommand("UPDATE personnages SET experience=@experience WHERE id = @id", connection))
             {
                 // Experience gained = monsters killed (nb_monstreTT minus the monsters remaining)
-                // times the monster's experience, plus the quest experience. The quest experience
-                // was already doubled in loadPerso if the quest was not finished.
-                command.Parameters.AddWithValue("@experience", monPerso.Exp() + (unMonstre.Exp * (nb_monstreTT-maQuete.NB_Monstres)) + maQuete.Exp);
+                // times the monster's experience, plus the quest experience on a win. The quest
+                // experience was already doubled in loadPerso if the quest was not finished.
+                command.Parameters.AddWithValue("@experience", monPerso.Exp() + (unMonstre.Exp * (nb_monstreTT-maQuete.NB_Monstres)) + expQuete);
                 command.Parameters.AddWithValue("@id", id);
                 command.ExecuteNonQuery();
             }
@@ -153,10 +154,9 @@ namespace RPGQuest
 
         using (MySqlCommand command = new MySqlCommand("UPDATE personnages_quetes SET progression = @progression, termine = @termine WHERE personnage = @id AND quete = @idquete", connection))
         {
-            // Integer division happens before the multiplication. For example, with 3 monsters all
-            // killed, 100 / 3 = 33 and 33 * 3 = 99, not 100. If nb_monstreTT is 0, this line
-            // throws DivideByZeroException.
-            command.Parameters.AddWithValue("@progression", (100 / nb_monstreTT) * (nb_monstreTT - maQuete.NB_Monstres));
+            // The multiplication happens before the integer division, so a finished quest gives
+            // 100. If nb_monstreTT is 0, this line throws DivideByZeroException.
+            command.Parameters.AddWithValue("@progression", 100 * (nb_monstreTT - maQuete.NB_Monstres) / nb_monstreTT);
             // 1 only when the last monster has been killed. Otherwise it is the value read from
             // the database in loadPerso, or 0 if there is no personnages_quetes row.
             command.Parameters.AddWithValue("@termine", monPerso.Quete_Termine());
@@ -261,10 +261,10 @@ namespace RPGQuest
     {
         try
         {
-            MySqlDataAdapter sda = new MySqlDataAdapter("SELECT armes.id_classe AS ClasseArme, classes.id, armures.id_classe AS ClasseArmure FROM personnages " +
+            MySqlDataAdapter sda = new MySqlDataAdapter("SELECT armes.id_classe AS ClasseArme, classes.id, IFNULL(armures.id_classe, 0) AS ClasseArmure FROM personnages " +
     "INNER JOIN armes ON personnages.arme = armes.id " + //Pour récupérer les bonus des armes, de la classe ect
     "INNER JOIN classes ON personnages.classe = classes.id " +
-    "INNER JOIN armures ON personnages.armure = armures.id " +
+    "LEFT JOIN armures ON personnages.armure = armures.id " +
 
     "WHERE personnages.id = @id", connection);
             sda.SelectCommand.Parameters.AddWithValue("@id", id);
@@ -300,12 +300,12 @@ namespace RPGQuest
                 IDArmure = 1;//Sinon x1
             }
 
-            // The armour join is a LEFT JOIN here, unlike the first query. A character with no
-            // matching armour then gets NULL in the sums, and Convert.ToInt32 on DBNull throws.
+            // The armour join is a LEFT JOIN, as in the first query. A character with no matching
+            // armour counts 0 for its armour stats.
             sda = new MySqlDataAdapter("SELECT personnages.nom, personnages.niveau, personnages.pointsVie, personnages.pointsMagie AS PM, " +
             "(personnages.force + armes.force * @arme + classes.force * personnages.niveau) AS TotalForce, " +
-            "(personnages.magie + armes.magie * @arme + armures.magie * @armure + classes.magie * personnages.niveau) AS Magie, " +
-            "(personnages.defense + armures.defense + classes.defense * personnages.niveau) AS defense, personnages.experience, personnages.pointscompetences, personnages.pointssorts, " +
+            "(personnages.magie + armes.magie * @arme + IFNULL(armures.magie, 0) * @armure + classes.magie * personnages.niveau) AS Magie, " +
+            "(personnages.defense + IFNULL(armures.defense, 0) + classes.defense * personnages.niveau) AS defense, personnages.experience, personnages.pointscompetences, personnages.pointssorts, " +
             "classes.pointsVie AS PVClasse, classes.pointsMagie AS PMClasse, classes.nom AS className FROM personnages LEFT JOIN armures ON personnages.armure = armures.id " +
             "INNER JOIN armes ON armes.id = personnages.arme " +
             "INNER JOIN classes ON personnages.classe = classes.id " +
@@ -564,12 +564,13 @@ namespace RPGQuest
                 else//Si il ne reste qu'un monstre
                 {
                     // Last monster killed by a first strike: the monster does not strike back, the
-                    // quest is marked finished, and then it is saved.
-                    if (unMonstre.PV - Degats <= 0)//Si les dégats tuent le monstre
+                    // quest is marked finished, and then it is saved. A blow counts at least 1 PV.
+                    if (unMonstre.PV - Math.Max(Degats, 1) <= 0)//Si les dégats tuent le monstre
                     {
                         unMonstre.PV = 0;
                         VieMob.Value = unMonstre.PV;
                         lblVieMob.Text = $"{unMonstre.PV}/{VieMob.Maximum}";
+                        maQuete.NB_Monstres = maQuete.NB_Monstres - 1;
                         monPerso.quete_termine = 1;
                         MajPerso();
                         quetes Quete = new quetes(id);
@@ -714,7 +715,7 @@ namespace RPGQuest
                 }
                 else//Si il ne reste plus qu'un monstre
                 {
-                    if (unMonstre.PV - Degats <= 0)//Si les dégats tuent le monstre
+                    if (unMonstre.PV - Math.Max(Degats, 1) <= 0)//Si les dégats tuent le monstre
                     {
                         // The monster strikes before the killing blow. If that kills the
                         // character, the quest stays unfinished even though the monster would have
@@ -731,6 +732,7 @@ namespace RPGQuest
                             unMonstre.PV = 0;//Sinon on kill le monstre avec la vie à 0, et on actualise les vies
                             VieMob.Value = unMonstre.PV;
                             lblVieMob.Text = $"{unMonstre.PV}/{VieMob.Maximum}";
+                            maQuete.NB_Monstres = maQuete.NB_Monstres - 1;
                             monPerso.quete_termine = 1;
                             MajPerso();
                             quetes Quete = new quetes(id);

@@ -76,6 +76,9 @@ namespace RPGQuest
             picPieces.Image = Image.FromFile("money.png");
             picPieces.SizeMode = PictureBoxSizeMode.StretchImage;
 
+            // Si le personnage n'a pas pu être chargé, l'erreur est déjà affichée et la fiche reste vide
+            if (monPerso == null) return;
+
             // Level pictures are named by level, and levels from 10 upward share the level 10
             // picture.
             if (monPerso.Level() < 10)
@@ -98,6 +101,8 @@ namespace RPGQuest
         /// </summary>
         void SaveData()
         {
+            if (monPerso == null) return; // Rien n'a été chargé, rien à sauvegarder
+
             string updateQuery = "UPDATE personnages SET `force` = @Force, magie = @Magie, defense = @Defense, pieceor = @Pieces, experience = @Exp, pointscompetences = @comp WHERE id = @id";
 
             using (MySqlCommand cmd = new MySqlCommand(updateQuery, connection))
@@ -124,11 +129,11 @@ namespace RPGQuest
             try
             {
                 // Obtenir l'id classe de l'arme dans la db
-                string Query1 = $"SELECT armes.id_classe AS ClasseArme, classes.id, armures.id_classe AS ClasseArmure " +
+                string Query1 = $"SELECT armes.id_classe AS ClasseArme, classes.id, IFNULL(armures.id_classe, 0) AS ClasseArmure " +
                                 $"FROM personnages " +
                                 $"INNER JOIN armes ON personnages.arme = armes.id " +
                                 $"INNER JOIN classes ON personnages.classe = classes.id " +
-                                $"INNER JOIN armures ON personnages.armure = armures.id " +
+                                $"LEFT JOIN armures ON personnages.armure = armures.id " +
                                 "WHERE personnages.id = @id";
 
                 MySqlCommand cmd1 = new MySqlCommand(Query1, connection);
@@ -172,8 +177,8 @@ namespace RPGQuest
                 string Query2 = "SELECT personnages.nom, personnages.niveau, personnages.pointsVie, personnages.force AS pointForce, " +
                                 "personnages.magie AS Magie, personnages.defense AS defense, personnages.pointscompetences, personnages.pieceor,personnages.pointsMagie AS PM, " +
                                 "(personnages.force + armes.force * @IDArme + classes.force * personnages.niveau) AS TotalForce, " +
-                                "(personnages.magie + armes.magie * @IDArme + armures.magie * @IDArmure + classes.magie * personnages.niveau) AS TotalMagie, " +
-                                $"(personnages.defense + armes.defense + armures.defense + classes.defense * personnages.niveau) AS TotalDefense, " +
+                                "(personnages.magie + armes.magie * @IDArme + IFNULL(armures.magie, 0) * @IDArmure + classes.magie * personnages.niveau) AS TotalMagie, " +
+                                $"(personnages.defense + armes.defense + IFNULL(armures.defense, 0) + classes.defense * personnages.niveau) AS TotalDefense, " +
                                 "personnages.experience, armes.nom AS ArmeName, armures.nom AS ArmureName, classes.nom AS classeName FROM personnages " +
                                 $"LEFT JOIN armures ON personnages.armure = armures.id " +
                                 $"INNER JOIN armes ON armes.id = personnages.arme " +
@@ -189,7 +194,7 @@ namespace RPGQuest
                 adapter.Fill(dt);
 
                 // With no row, monPerso is not set here, and the UI code below throws into the
-                // outer catch.
+                // outer catch; the constructor and the buttons then leave the empty sheet alone.
                 foreach (DataRow row in dt.Rows)
                 {
                     string nom = row["nom"].ToString();
@@ -272,9 +277,12 @@ namespace RPGQuest
                 // Charger les images de l'équipement
                 try
                 {
-                    // Charger l'image de l'armure
-                    picArmure.Image = Image.FromFile($"Armures/{monPerso.Armure()}.png");
-                    picArmure.SizeMode = PictureBoxSizeMode.StretchImage;
+                    // Charger l'image de l'armure, si le personnage en porte une
+                    if (monPerso.Armure() != "")
+                    {
+                        picArmure.Image = Image.FromFile($"Armures/{monPerso.Armure()}.png");
+                        picArmure.SizeMode = PictureBoxSizeMode.StretchImage;
+                    }
 
                     // Charger l'image de l'arme
                     picArme.Image = Image.FromFile($"Armes/{monPerso.Arme()}.png");
@@ -323,7 +331,7 @@ namespace RPGQuest
         {
             // The cap is the bar's Maximum, so changing a bar's range in the designer also changes
             // the most points a stat can take.
-            if (monPerso.PointsComp() > 0 && 
+            if (monPerso?.PointsComp() > 0 && 
                 monPerso.BaseForce() < pgbForce.Maximum)
             {
                 // The bar is raised before the stat. The guard above keeps the value within
@@ -342,7 +350,7 @@ namespace RPGQuest
 
         private void btnPlusMagie_Click(object sender, EventArgs e)
         {
-            if (monPerso.PointsComp() > 0 && 
+            if (monPerso?.PointsComp() > 0 && 
                 monPerso.BaseMagie() < pgbMagie.Maximum)
             {
                 pgbMagie.Value += 1;
@@ -357,7 +365,7 @@ namespace RPGQuest
 
         private void btnPlusDefense_Click(object sender, EventArgs e)
         {
-            if (monPerso.PointsComp() > 0 && 
+            if (monPerso?.PointsComp() > 0 && 
                 monPerso.BaseDefense() < pgbDefense.Maximum)
             {
                 pgbDefense.Value += 1;
@@ -374,7 +382,7 @@ namespace RPGQuest
         {
             SaveData();
             // Gold is passed as a value, so the shop gets the amount that was just saved.
-            Shop Shop = new Shop(id, monPerso.pieces);
+            Shop Shop = new Shop(id, monPerso?.pieces ?? 0);
             Shop.Show();
             this.Hide();
         }

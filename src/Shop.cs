@@ -107,11 +107,11 @@ public class Shop : Form
         {
 
             // Requête SQL pour extraire la classe de l'arme, de l'armure et du personnage
-            String query = $"SELECT armes.id_classe AS ClasseArme, classes.id, armures.id_classe AS ClasseArmure " +
+            String query = $"SELECT armes.id_classe AS ClasseArme, classes.id, IFNULL(armures.id_classe, 0) AS ClasseArmure " +
                            $"FROM personnages " +
                            $"INNER JOIN armes ON personnages.arme = armes.id " +
                            $"INNER JOIN classes ON personnages.classe = classes.id " +
-                           $"INNER JOIN armures ON personnages.armure = armures.id " +
+                           $"LEFT JOIN armures ON personnages.armure = armures.id " +
                            $"WHERE personnages.id = {this.id}";
 
             // Exécution de la requête
@@ -158,9 +158,9 @@ public class Shop : Form
 
             // Requête SQL pour calculer les statistiques totales du personnage et de son équipement
             query = $"SELECT (personnages.force + armes.force * {IDArme} + classes.force * personnages.niveau) AS TotalForce, " +
-                $"(personnages.magie + armes.magie * {IDArme} + armures.magie * {IDArmure} + classes.magie * personnages.niveau) AS TotalMagie, " +
-                $"(personnages.defense + armes.defense + armures.defense + classes.defense * personnages.niveau) AS TotalDefense, armes.force AS armeForce, " +
-                $"armes.magie AS armeMagie, armes.defense AS armeDefense, armures.magie  AS armureMagie, armures.defense AS armureDefense " +
+                $"(personnages.magie + armes.magie * {IDArme} + IFNULL(armures.magie, 0) * {IDArmure} + classes.magie * personnages.niveau) AS TotalMagie, " +
+                $"(personnages.defense + armes.defense + IFNULL(armures.defense, 0) + classes.defense * personnages.niveau) AS TotalDefense, armes.force AS armeForce, " +
+                $"armes.magie AS armeMagie, armes.defense AS armeDefense, IFNULL(armures.magie, 0) AS armureMagie, IFNULL(armures.defense, 0) AS armureDefense " +
                 $"FROM personnages " +
                 $"LEFT JOIN armures ON personnages.armure = armures.id " +
                 $"INNER JOIN armes ON armes.id = personnages.arme " +
@@ -518,10 +518,9 @@ public class Shop : Form
 
     private void CBClasse_SelectedIndexChanged(object sender, EventArgs e)
     {
-        // Turns the list position into a class id, so the first entry gives 1. This relies on the
-        // combo order from loadClasse lining up with the ids. With no selection, the index is -1,
-        // which gives 0 and brings back the unfiltered lists.
-        idclasse = CBClasse.SelectedIndex + 1;
+        // Takes the class id stored in the chosen entry. With no selection it is 0, which brings
+        // back the unfiltered lists.
+        idclasse = (CBClasse.SelectedItem as frmRPG.Classe)?.Value ?? 0;
         this.loadArmes();
         this.loadArmures();
 
@@ -598,6 +597,8 @@ public class Shop : Form
     /// </summary>
     private void loadStatsApres()
     {
+        if (monPerso == null) return; // Personnage non chargé : pas de stats à comparer
+
         int force = monPerso.Force();
         int magie = monPerso.Magie();
         int defense = monPerso.Defense();
@@ -621,9 +622,9 @@ public class Shop : Form
     private void Acheter_Click(object sender, EventArgs e)
     {
            
-        // A purchase goes through only if the coins left afterwards are strictly above zero. With
-        // 100 coins and a total price of 100, nothing happens and no message is shown.
-        if(piecesor -(monArmure.Prix + monArme.Prix) > 0)
+        // A purchase goes through only if an item is chosen and the coins cover the total price.
+        // With 100 coins and a total price of 100, the purchase leaves 0 coins.
+        if(piecesor -(monArmure.Prix + monArme.Prix) >= 0 && (AchatArme || Achatarmure))
         {
 
             // The deduction is made in memory before the update, and the update then writes the

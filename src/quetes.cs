@@ -106,12 +106,11 @@ namespace RPGQuest
         {
             try
             {
-                // The quest is matched by name with LIKE, so % or _ in a name act as wildcards,
-                // and when several rows match, the last one wins. With no match, maQuete keeps the
-                // previous quest, or stays null on the first pick, and the next line throws into
-                // the catch.
-                MySqlCommand command = new MySqlCommand("SELECT id, experience, pieceor, id_monstre, nbMonstres FROM quetes WHERE nom LIKE @nom", connection);
-                command.Parameters.AddWithValue("@nom", name);
+                // The quest is matched by the id of the chosen entry, so two quests of the same
+                // name stay apart. With no match, maQuete keeps the previous quest, or stays null
+                // on the first pick, and the next line throws into the catch.
+                MySqlCommand command = new MySqlCommand("SELECT id, experience, pieceor, id_monstre, nbMonstres FROM quetes WHERE id = @id", connection);
+                command.Parameters.AddWithValue("@id", ((Quete)QuetesSelect.SelectedItem).Value);
                 MySqlDataAdapter adapter = new MySqlDataAdapter(command);
                 DataTable dataTable = new DataTable();
                 adapter.Fill(dataTable);
@@ -144,7 +143,7 @@ namespace RPGQuest
                     string nomMonstre = row["nom"].ToString();
                     maQuete.Monstre = nomMonstre;
                 }
-                QueteDesc.Text = $"Description :\n\nExperience : {maQuete.Exp}\n\nPieces d'or : {maQuete.Pieces}\n\nMonstre : {maQuete.Monstre}\n\nNombre de monstres : {maQuete.NB_Monstres}";
+                QueteDesc.Text = $"Description :\n\n{((Quete)QuetesSelect.SelectedItem).Description}\n\nExperience : {maQuete.Exp}\n\nPieces d'or : {maQuete.Pieces}\n\nMonstre : {maQuete.Monstre}\n\nNombre de monstres : {maQuete.NB_Monstres}";
             }
             catch (Exception ee)
             {

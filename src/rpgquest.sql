@@ -94,7 +94,6 @@ CREATE TABLE personnage_sorts (
     PRIMARY KEY (personnage_id, sort_id)
 );
 
--- Les ids des classes suivent l'ordre de la liste (le magasin s'en sert).
 INSERT INTO classes (id, nom, `force`, magie, defense, pointsVie, pointsMagie) VALUES
 (1, 'Guerrier', 10, 2, 8, 100, 20),
 (2, 'Mage', 3, 12, 4, 70, 50);

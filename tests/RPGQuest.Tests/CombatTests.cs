@@ -30,16 +30,16 @@ namespace RPGQuest.Tests
 
             Assert.False(combat.Visible);
             Assert.Equal("Description :", Text(Shown<quetes>(), "QueteDesc"));
-            Assert.Equal(1, Int("SELECT termine FROM personnages_quetes WHERE personnage = @p0 AND quete = 1", id));
-            // Two kills counted at 50 and the first completion's doubled quest experience of 100.
-            Assert.Equal(300, Int("SELECT experience FROM personnages WHERE id = @p0", id));
+            Assert.Equal(1, Int("SELECT termine FROM personnages_quetes WHERE personnage = @p0 AND quete = 1 AND progression = 100", id));
+            // Three kills counted at 50 and the first completion's doubled quest experience of 100.
+            Assert.Equal(350, Int("SELECT experience FROM personnages WHERE id = @p0", id));
             Assert.Empty(Boxes);
         }
 
         [Fact]
         public void Win_WithEnoughExperienceGivesTheLevelUp()
         {
-            // 750 + 2 x 50 + 200 passes 1000 only when every kill counts, not one monster alone.
+            // 750 + 3 x 50 + 200 passes 1000 only when every kill counts, not one monster alone.
             int id = Heros("Arthur", new { force = 90, pointsVie = 500, experience = 750 });
 
             Win(Fight(id, "Les rats de la cave"));
@@ -60,8 +60,24 @@ namespace RPGQuest.Tests
 
             Assert.Equal("Arthur", Text(Shown<Inventaire>(), "lblNom"));
             Assert.False(combat.Visible);
-            Assert.Equal(800, Int("SELECT experience FROM personnages WHERE id = @p0", id));
+            // A defeat earns no quest experience.
+            Assert.Equal(0, Int("SELECT experience FROM personnages WHERE id = @p0", id));
             Assert.Equal(0, Int("SELECT termine FROM personnages_quetes WHERE personnage = @p0", id));
+            Assert.Empty(Boxes);
+        }
+
+        [Fact]
+        public void LastMonster_ABlowOfZeroOrLessStillTakesItsLastPV()
+        {
+            // A goblin of 1 PV that no blow of the hero's can hurt.
+            Execute("UPDATE monstres SET pointsVie = 1, defense = 200 WHERE id = 3");
+            int id = Heros("Arthur", new { niveau = 2, pointsVie = 500 });
+            Combat combat = Fight(id, "Le camp gobelin");
+
+            Click(combat, "Physique");
+
+            Assert.False(combat.Visible);
+            Assert.Equal(1, Int("SELECT termine FROM personnages_quetes WHERE personnage = @p0", id));
             Assert.Empty(Boxes);
         }
 

@@ -36,6 +36,37 @@ namespace RPGQuest.Tests
         }
 
         [Fact]
+        public void HeroWithoutArmour_SheetShopAndFightCountNoArmour()
+        {
+            // A Guerrier with the Mage's Baton de chene (2, 8, 1), not doubled, and no armour.
+            int id = Heros("Arthur", new { arme = 3, armure = 0 });
+
+            Inventaire fiche = new Inventaire(id);
+            Assert.Equal("22", Text(fiche, "TotalForce"));
+            Assert.Equal("20", Text(fiche, "TotalMagie"));
+            Assert.Equal("19", Text(fiche, "TotalDefense"));
+
+            Click(fiche, "Shopbtn");
+            Assert.Equal("Stats avant achat :\n\nForce : 22\n\nMagie : 20\n\nDefense : 19", Text(Shown<Shop>(), "StatsAvant"));
+
+            Combat combat = Fight(id, "Les rats de la cave");
+            Assert.Equal("100/100", Text(combat, "lblViePerso"));
+            Assert.Empty(Boxes);
+        }
+
+        [Fact]
+        public void MissingHero_ShowsTheErrorAndLeavesAnEmptySheet()
+        {
+            Inventaire fiche = new Inventaire(999);
+
+            Click(fiche, "btnPlusForce");
+            Click(fiche, "Quetes");
+
+            Assert.Equal(new[] { "Erreur de chargement" }, Boxes);
+            Assert.Equal(0, Int("SELECT COUNT(*) FROM personnages"));
+        }
+
+        [Fact]
         public void Quitter_SavesAndWritesTheHeroId()
         {
             int id = Heros("Arthur", new { pointscompetences = 1 });

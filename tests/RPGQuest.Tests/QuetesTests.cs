@@ -16,7 +16,7 @@ namespace RPGQuest.Tests
                 Control<ComboBox>(liste, "QuetesSelect").Items.Cast<object>().Select(q => q.ToString()));
 
             Choose(liste, "QuetesSelect", "Les loups de la foret");
-            Assert.Equal("Description :\n\nExperience : 200\n\nPieces d'or : 40\n\nMonstre : Loup\n\nNombre de monstres : 2", Text(liste, "QueteDesc"));
+            Assert.Equal("Description :\n\nUne meute de loups rode autour du village.\n\nExperience : 200\n\nPieces d'or : 40\n\nMonstre : Loup\n\nNombre de monstres : 2", Text(liste, "QueteDesc"));
         }
 
         [Fact]

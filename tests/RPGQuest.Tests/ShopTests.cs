@@ -48,6 +48,19 @@ namespace RPGQuest.Tests
         }
 
         [Fact]
+        public void Buying_WithNothingChosenWritesNothing()
+        {
+            Shop shop = OpenShop(Heros("Arthur"));
+            Choose(shop, "CBArme", "Hache de guerre");
+            Click(shop, "btnResetArmes");
+
+            Click(shop, "Acheter");
+
+            Assert.Equal(1, Int("SELECT COUNT(*) FROM personnages WHERE arme = 1 AND armure = 1 AND pieceor = 100"));
+            Assert.False(IsShown<Inventaire>());
+        }
+
+        [Fact]
         public void Resets_PutTheStatsAfterPurchaseBackToTheCurrentOnes()
         {
             Shop shop = OpenShop(Heros("Arthur"));

@@ -21,9 +21,9 @@ namespace RPGQuest
         private Monstre unMonstre; // Le monstre actuel
         private Perso monPerso; // Le personnage actuel
         private MAQuete maQuete; // Les informations sur la quête actuelle
-        private int IDArme; // Identifiant de l'arme du personnage
+        private int multiplicateurArme; // Multiplicateur des bonus de l'arme du personnage
         private int IDClasse; // Identifiant de la classe du personnage
-        private int IDArmure; // Identifiant de l'armure du personnage
+        private int multiplicateurArmure; // Multiplicateur des bonus de l'armure du personnage
         private int PVClasse; // Points de vie du personnage en fonction de sa classe
         private int PVbase; // Points de vie de base du personnage
         private int nb_monstreTT; // Nombre total de monstres dans la quête
@@ -271,33 +271,32 @@ namespace RPGQuest
             DataTable dataTable = new DataTable();
             sda.Fill(dataTable);
 
-            // The IDArme and IDArmure fields temporarily hold class ids here. They are then
-            // overwritten with a multiplier that is passed as @arme and @armure.
+            // The multiplier fields temporarily hold class ids here. They are then overwritten
+            // with the multiplier that is passed as @arme and @armure.
             foreach (DataRow row in dataTable.Rows) //Récupération des id de la classe, de l'arme et de l'armure
             {
-                IDArme = Convert.ToInt32(row["ClasseArme"]);
-                IDArmure = Convert.ToInt32(row["ClasseArmure"]);
+                multiplicateurArme = Convert.ToInt32(row["ClasseArme"]);
+                multiplicateurArmure = Convert.ToInt32(row["ClasseArmure"]);
                 IDClasse = Convert.ToInt32(row["id"]);
             }
-            if (IDArme == IDClasse)
+            if (multiplicateurArme == IDClasse)
             {
-                // Convert.ToInt32 rounds 1.5 to the even neighbour, 2, so a matching weapon
-                // doubles the weapon's force and magic in the query below.
-                IDArme = Convert.ToInt32(1.5);//Si l'arme est de la même classe que le perso, augmenter les dégats
+                // A matching weapon doubles the weapon's force and magic in the query below.
+                multiplicateurArme = 2;//Si l'arme est de la même classe que le perso, augmenter les dégats
             }
             else
             {
-                IDArme = 1; 
+                multiplicateurArme = 1; 
             }
-            if (IDArmure == IDClasse)
+            if (multiplicateurArmure == IDClasse)
             {
-                // Same rounding: 2. The armour multiplier applies only to armour magic, not to its
+                // Same for the armour. Its multiplier applies only to armour magic, not to its
                 // defense.
-                IDArmure = Convert.ToInt32(1.5);//Si l'armure est de la même classe que la classe du perso, augmenter les dégats
+                multiplicateurArmure = 2;//Si l'armure est de la même classe que la classe du perso, augmenter les dégats
             }
             else
             {
-                IDArmure = 1;//Sinon x1
+                multiplicateurArmure = 1;//Sinon x1
             }
 
             // The armour join is a LEFT JOIN, as in the first query. A character with no matching
@@ -310,8 +309,8 @@ namespace RPGQuest
             "INNER JOIN armes ON armes.id = personnages.arme " +
             "INNER JOIN classes ON personnages.classe = classes.id " +
             "WHERE personnages.id = @id", connection);
-            sda.SelectCommand.Parameters.AddWithValue("@arme", IDArme);
-            sda.SelectCommand.Parameters.AddWithValue("@armure", IDArmure);
+            sda.SelectCommand.Parameters.AddWithValue("@arme", multiplicateurArme);
+            sda.SelectCommand.Parameters.AddWithValue("@armure", multiplicateurArmure);
             sda.SelectCommand.Parameters.AddWithValue("@id", id);
             dataTable = new DataTable(); //Données du perso
             sda.Fill(dataTable);

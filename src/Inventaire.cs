@@ -14,9 +14,9 @@ namespace RPGQuest
     public class Inventaire : Form
     {
         int id;
-        int IDArme;
+        int multiplicateurArme;
         int IDClasse;
-        int IDArmure;
+        int multiplicateurArmure;
         Perso monPerso;
 
         private IContainer components;
@@ -145,32 +145,32 @@ namespace RPGQuest
                 // Récupérer les valeurs de db
                 foreach (DataRow row in dt1.Rows)
                 {
-                    IDArme = Convert.ToInt32(row["ClasseArme"]);
-                    IDArmure = Convert.ToInt32(row["ClasseArmure"]);
+                    multiplicateurArme = Convert.ToInt32(row["ClasseArme"]);
+                    multiplicateurArmure = Convert.ToInt32(row["ClasseArmure"]);
                     IDClasse = Convert.ToInt32(row["id"]);
                 }
 
                 // Turns the class id into a multiplier for the second query: 2 when the weapon's
                 // class matches the hero's class, otherwise 1. For example, a matching weapon with
                 // force 5 adds 10 to the total force.
-                if (IDArme == IDClasse)
+                if (multiplicateurArme == IDClasse)
                 {
-                    IDArme = 2;
+                    multiplicateurArme = 2;
                 }
                 else
                 {
-                    IDArme = 1;
+                    multiplicateurArme = 1;
                 }
 
                 // Same rule for the armour. Its multiplier only scales armour magic; armour
                 // defence is added once.
-                if (IDArmure == IDClasse)
+                if (multiplicateurArmure == IDClasse)
                 {
-                    IDArmure = 2;
+                    multiplicateurArmure = 2;
                 }
                 else
                 {
-                    IDArmure = 1;
+                    multiplicateurArmure = 1;
                 }
 
                 // Créer la nouvelle requête
@@ -186,8 +186,8 @@ namespace RPGQuest
                                 "WHERE personnages.id = @id";
 
                 MySqlCommand cmd2 = new MySqlCommand(Query2, connection);
-                cmd2.Parameters.AddWithValue("@IDArme", IDArme);
-                cmd2.Parameters.AddWithValue("@IDArmure", IDArmure);
+                cmd2.Parameters.AddWithValue("@IDArme", multiplicateurArme);
+                cmd2.Parameters.AddWithValue("@IDArmure", multiplicateurArmure);
                 cmd2.Parameters.AddWithValue("@id", id);
                 MySqlDataAdapter adapter = new MySqlDataAdapter(cmd2);
                 DataTable dt = new DataTable();

@@ -73,8 +73,8 @@ public class Shop : Form
     private String query;
 
     private double IDClasse;
-    private double IDArme;
-    private double IDArmure;
+    private double multiplicateurArme;
+    private double multiplicateurArmure;
 
     public Shop(int id, int pieces)
     {
@@ -126,8 +126,8 @@ public class Shop : Form
             {
                 // If several rows come back, only the last one is kept. If none come back, all
                 // three stay at 0 and the class checks below count as matches.
-                IDArme = Convert.ToDouble(row["ClasseArme"]);
-                IDArmure = Convert.ToDouble(row["ClasseArmure"]);
+                multiplicateurArme = Convert.ToDouble(row["ClasseArme"]);
+                multiplicateurArmure = Convert.ToDouble(row["ClasseArmure"]);
                 IDClasse = Convert.ToDouble(row["id"]);
                 
             }
@@ -135,30 +135,30 @@ public class Shop : Form
             // Converts the weapon's class into a multiplier: 2 when it matches the character's
             // class, 1 otherwise. For example, a matching weapon with force 5 adds 10 to
             // TotalForce, and a non-matching one adds 5.
-            if(IDArme == IDClasse)
+            if(multiplicateurArme == IDClasse)
             {
-                IDArme = 2;
+                multiplicateurArme = 2;
             }
             else
             {
-                IDArme = 1;
+                multiplicateurArme = 1;
             }
 
             // The armour gets the same multiplier, but the query below applies it only to armour
             // magic.
-            if (IDArmure == IDClasse)
+            if (multiplicateurArmure == IDClasse)
             {
-                IDArmure = 2;
+                multiplicateurArmure = 2;
             }
             else
             {
-                IDArmure = 1;
+                multiplicateurArmure = 1;
             }
 
 
             // Requête SQL pour calculer les statistiques totales du personnage et de son équipement
-            query = $"SELECT (personnages.force + armes.force * {IDArme} + classes.force * personnages.niveau) AS TotalForce, " +
-                $"(personnages.magie + armes.magie * {IDArme} + IFNULL(armures.magie, 0) * {IDArmure} + classes.magie * personnages.niveau) AS TotalMagie, " +
+            query = $"SELECT (personnages.force + armes.force * {multiplicateurArme} + classes.force * personnages.niveau) AS TotalForce, " +
+                $"(personnages.magie + armes.magie * {multiplicateurArme} + IFNULL(armures.magie, 0) * {multiplicateurArmure} + classes.magie * personnages.niveau) AS TotalMagie, " +
                 $"(personnages.defense + armes.defense + IFNULL(armures.defense, 0) + classes.defense * personnages.niveau) AS TotalDefense, armes.force AS armeForce, " +
                 $"armes.magie AS armeMagie, armes.defense AS armeDefense, IFNULL(armures.magie, 0) AS armureMagie, IFNULL(armures.defense, 0) AS armureDefense " +
                 $"FROM personnages " +
@@ -605,14 +605,14 @@ public class Shop : Form
 
         if (monArme.Prix != 0)
         {
-            force += (monArme.Force - monPerso.armeForce) * (int)IDArme;
-            magie += (monArme.Magie - monPerso.armeMagie) * (int)IDArme;
+            force += (monArme.Force - monPerso.armeForce) * (int)multiplicateurArme;
+            magie += (monArme.Magie - monPerso.armeMagie) * (int)multiplicateurArme;
             defense += monArme.Defense - monPerso.armeDefense;
         }
 
         if (monArmure.Prix != 0)
         {
-            magie += (monArmure.Magie - monPerso.armureMagie) * (int)IDArmure;
+            magie += (monArmure.Magie - monPerso.armureMagie) * (int)multiplicateurArmure;
             defense += monArmure.Defense - monPerso.armureDefense;
         }
 

@@ -72,8 +72,7 @@ namespace RPGQuest
         {
             // calculer le niveau en fonction de l'expérience, par exemple
             // le niveau augmente de 1 tous les 1000 points d'expérience
-            double newLevel = experience / 1000.0;
-            return (newLevel);
+            return experience / 1000.0;
         }
 
         /// <summary>
@@ -799,15 +798,15 @@ namespace RPGQuest
             // Next excludes its upper bound, so the range is -5 to 5.
             int bonusAttaque = random.Next(-5, 6); // Bonus aléatoire entre -5 et 5 sur les dégats physique
             int Degats = (((monPerso.Force() / 4) - (unMonstre.Defense / 2))) + bonusAttaque;
-            int Dead = random.Next(0, 1001);
-            if (Dead <= 75) //Si un coup critique (7,5%)
+            int Critique = random.Next(0, 1001);
+            if (Critique <= 75) //Si un coup critique (7,5%)
             {
                 Degats = (Degats * 15 / 10);
             }
-            int DegatsMob = random.Next(-5, 11); //Calcul des dégats qu'inflige le monstre, avec un bonus sur ses attaques, entre -5 et 10
+            int bonusMob = random.Next(-5, 11); // Bonus aléatoire entre -5 et 10 sur les dégats qu'inflige le monstre
             // Monster damage: (Force/6 - Defense/25) × 10 plus a draw from -5 to 10. For example,
             // Force 30 and Defense 50 give (5 - 2) × 10 = 30, then 25 to 40.
-            int enemyDgts = ((unMonstre.Force / 6) - (monPerso.Defense() / 25)) * 10 + DegatsMob;
+            int enemyDgts = ((unMonstre.Force / 6) - (monPerso.Defense() / 25)) * 10 + bonusMob;
             int Chance = random.Next(0, 1001);
             if (Chance <= 75)
             {
@@ -824,13 +823,13 @@ namespace RPGQuest
             Random random = new Random();
             int bonusAttaque = random.Next(-5, 6);
             int Degats = (((monPerso.Magie() / 4) - (unMonstre.Defense / 2)) + bonusAttaque);
-            int Dead = random.Next(0, 1001);
-            if (Dead <= 75)
+            int Critique = random.Next(0, 1001);
+            if (Critique <= 75)
             {
                 Degats = (Degats * 15 / 10);
             }
-            int DegatsMob = random.Next(-5, 11);
-            int enemyDgts = ((unMonstre.Force / 6) - (monPerso.Defense() / 25)) * 10 + DegatsMob;
+            int bonusMob = random.Next(-5, 11);
+            int enemyDgts = ((unMonstre.Force / 6) - (monPerso.Defense() / 25)) * 10 + bonusMob;
             int Chance = random.Next(0, 1001);
             if (Chance <= 75)
             {
@@ -846,8 +845,8 @@ namespace RPGQuest
         private void Sort1_Click(object sender, EventArgs e)
         {
             Random random = new Random();
-            int DegatsMob = random.Next(-5, 11);
-            int degMobAtk = ((unMonstre.Force / 6) - (monPerso.Defense() / 25)) * 10 + DegatsMob;//Gestion des dégats monstres
+            int bonusMob = random.Next(-5, 11);
+            int degMobAtk = ((unMonstre.Force / 6) - (monPerso.Defense() / 25)) * 10 + bonusMob;//Gestion des dégats monstres
             int Chance = random.Next(0, 1001);
             if (Chance <= 75)
             {
@@ -877,8 +876,8 @@ namespace RPGQuest
         private void Sort2_Click(object sender, EventArgs e)
         {
             Random random = new Random();
-            int DegatsMob = random.Next(-5, 11);
-            int degMobAtk = ((unMonstre.Force / 6) - (monPerso.Defense() / 25)) * 10 + DegatsMob;
+            int bonusMob = random.Next(-5, 11);
+            int degMobAtk = ((unMonstre.Force / 6) - (monPerso.Defense() / 25)) * 10 + bonusMob;
             int Chance = random.Next(0, 1001);
             if (Chance <= 75)
             {
@@ -904,8 +903,8 @@ namespace RPGQuest
         private void Sort3_Click(object sender, EventArgs e)
         {
             Random random = new Random();
-            int DegatsMob = random.Next(-5, 11);
-            int degMobAtk = ((unMonstre.Force / 6) - (monPerso.Defense() / 25)) * 10 + DegatsMob;
+            int bonusMob = random.Next(-5, 11);
+            int degMobAtk = ((unMonstre.Force / 6) - (monPerso.Defense() / 25)) * 10 + bonusMob;
             int Chance = random.Next(0, 1001);
             if (Chance <= 75)
             {
@@ -931,8 +930,8 @@ namespace RPGQuest
         private void Sort4_Click(object sender, EventArgs e)
         {
             Random random = new Random();
-            int DegatsMob = random.Next(-5, 11);
-            int degMobAtk = ((unMonstre.Force / 6) - (monPerso.Defense() / 25)) * 10 + DegatsMob;
+            int bonusMob = random.Next(-5, 11);
+            int degMobAtk = ((unMonstre.Force / 6) - (monPerso.Defense() / 25)) * 10 + bonusMob;
             int Chance = random.Next(0, 1001);
             if (Chance <= 75)
             {

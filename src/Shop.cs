@@ -24,7 +24,7 @@ public class Shop : Form
 
     private Button Acheter;
 
-    private Button RetrunInv;
+    private Button RetourInv;
 
     private Label StatsAvant;
 
@@ -60,7 +60,7 @@ public class Shop : Form
     /// <summary>
     /// Same for the armour: the total stays correct when only a weapon is chosen.
     /// </summary>
-    private uneAmure monArmure = new uneAmure() { Prix = 0 };
+    private uneArmure monArmure = new uneArmure() { Prix = 0 };
 
     private MySqlConnection connection = DatabaseUtility.CreateConnection();
 
@@ -494,7 +494,7 @@ public class Shop : Form
                 int defense = Convert.ToInt32(row["defense"]);
                 int prix = Convert.ToInt32(row["prix"]);
 
-                monArmure = new uneAmure() { id = id, Magie = magie, Defense = defense, Prix = prix };
+                monArmure = new uneArmure() { id = id, Magie = magie, Defense = defense, Prix = prix };
             }
 
         }
@@ -508,7 +508,7 @@ public class Shop : Form
     /// <summary>
     /// A new Inventaire is built each time, and this window is hidden rather than closed.
     /// </summary>
-    private void RetrunInv_Click(object sender, EventArgs e)
+    private void RetourInv_Click(object sender, EventArgs e)
     {
         Inventaire inventaire = new Inventaire(id);
         inventaire.Show();
@@ -698,7 +698,7 @@ public class Shop : Form
 
     private void btnResetArmures_Click(object sender, EventArgs e)
     {
-        monArmure = new uneAmure() { Prix = 0 };
+        monArmure = new uneArmure() { Prix = 0 };
         Prix.Text = (monArmure.Prix + monArme.Prix).ToString();
 
         // The same ordering applies here: the change handler runs first and sets Achatarmure and
@@ -730,7 +730,7 @@ public class Shop : Form
         lblArmes = new Label();
         lblArmure = new Label();
         Acheter = new Button();
-        RetrunInv = new Button();
+        RetourInv = new Button();
         StatsAvant = new Label();
         StatsApres = new Label();
         Pieces = new Label();
@@ -823,17 +823,17 @@ public class Shop : Form
         Acheter.UseVisualStyleBackColor = true;
         Acheter.Click += Acheter_Click;
         // 
-        // RetrunInv
+        // RetourInv
         // 
-        RetrunInv.Font = new Font("Comic Sans MS", 20.25F);
-        RetrunInv.Location = new Point(114, 816);
-        RetrunInv.Margin = new Padding(2);
-        RetrunInv.Name = "RetrunInv";
-        RetrunInv.Size = new Size(250, 120);
-        RetrunInv.TabIndex = 7;
-        RetrunInv.Text = "Inventaire";
-        RetrunInv.UseVisualStyleBackColor = true;
-        RetrunInv.Click += RetrunInv_Click;
+        RetourInv.Font = new Font("Comic Sans MS", 20.25F);
+        RetourInv.Location = new Point(114, 816);
+        RetourInv.Margin = new Padding(2);
+        RetourInv.Name = "RetourInv";
+        RetourInv.Size = new Size(250, 120);
+        RetourInv.TabIndex = 7;
+        RetourInv.Text = "Inventaire";
+        RetourInv.UseVisualStyleBackColor = true;
+        RetourInv.Click += RetourInv_Click;
         // 
         // StatsAvant
         // 
@@ -952,7 +952,7 @@ public class Shop : Form
         Controls.Add(Pieces);
         Controls.Add(StatsApres);
         Controls.Add(StatsAvant);
-        Controls.Add(RetrunInv);
+        Controls.Add(RetourInv);
         Controls.Add(Acheter);
         Controls.Add(lblArmure);
         Controls.Add(lblArmes);
@@ -991,7 +991,7 @@ public class Shop : Form
     /// <summary>
     /// Holds the chosen armour. It has no force, which matches the stats query.
     /// </summary>
-    private class uneAmure
+    private class uneArmure
     {
         public int id { get; set; }
 

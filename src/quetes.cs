@@ -16,7 +16,6 @@ namespace RPGQuest
         private int nouvelId;
         private int niveauPerso;
         private int piecesors;
-        private string queteSelect;
         private Quete uneQuete;
         private MAQuete maQuete;
         /// <summary>
@@ -48,8 +47,6 @@ namespace RPGQuest
                 adapter.Fill(dataTable);
                 foreach (DataRow row in dataTable.Rows)
                 {
-                    int id = Convert.ToInt32(row["id"]);
-                    string nom = row["nom"].ToString();
                     this.niveauPerso = Convert.ToInt32(row["niveau"]);
                     this.piecesors = Convert.ToInt32(row["pieceor"]);
                 }
@@ -81,8 +78,8 @@ namespace RPGQuest
                     int nb_monstres = Convert.ToInt32(row["nbMonstres"]);
                     if (niveauPerso >= niveau)
                     {
-                        // ToString returns Name, so the combo box shows the name, and that text is
-                        // what the selection handler later looks up.
+                        // ToString returns Name, so the combo box shows the name; the selection
+                        // handler later looks the quest up by Value.
                         uneQuete = new Quete
                         {
                             Name = nom,
@@ -102,7 +99,7 @@ namespace RPGQuest
                 MessageBox.Show($"Erreur lors du chargement des données : {ee.Message}", "Erreur de chargement");
             }
         }
-        private void loadMaQuete(string name)
+        private void loadMaQuete()
         {
             try
             {
@@ -153,9 +150,7 @@ namespace RPGQuest
 
         private void QuetesSelect_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Text is the selected item's Name, as returned by Quete.ToString.
-            this.queteSelect = QuetesSelect.Text;
-            loadMaQuete(this.queteSelect);
+            loadMaQuete();
         }
 
         /// <summary>

@@ -52,7 +52,7 @@ namespace RPGQuest
             this.Hide();
         }
 
-        private void Continue2_Click(object sender, EventArgs e)
+        private void Continue_Click(object sender, EventArgs e)
         {
             // Gets the id loaded at startup, which is 0 when ID.txt supplied none.
             Inventaire frmInv = new Inventaire(id);
@@ -60,7 +60,7 @@ namespace RPGQuest
             this.Hide();
         }
 
-        private void Continue_Click(object sender, EventArgs e)
+        private void ContinueAs_Click(object sender, EventArgs e)
         {
             ChoixPerso frmChoix = new ChoixPerso();
             frmChoix.Show();

@@ -12,7 +12,7 @@ namespace RPGQuest.Tests
             int id = Heros("Arthur", new { pieceor = 75 });
             File.WriteAllText("ID.txt", id.ToString());
 
-            Click(new Menu(), "Continue2");
+            Click(new Menu(), "Continue");
 
             Inventaire fiche = Shown<Inventaire>();
             Assert.Equal("Arthur", Text(fiche, "lblNom"));
@@ -64,7 +64,7 @@ namespace RPGQuest.Tests
         {
             Heros("Arthur");
             Heros("Lancelot");
-            Click(new Menu(), "Continue");
+            Click(new Menu(), "ContinueAs");
             ChoixPerso choix = Shown<ChoixPerso>();
 
             Click(choix, "Choisir");

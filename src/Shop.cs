@@ -66,7 +66,7 @@ public class Shop : Form
 
     private Perso monPerso;
 
-    private bool Achatarmure = false;
+    private bool AchatArmure = false;
 
     private bool AchatArme = false;
 
@@ -566,7 +566,7 @@ public class Shop : Form
         // armour at 45 shows 75.
         Prix.Text = (monArmure.Prix + monArme.Prix).ToString();
 
-        Achatarmure = true;
+        AchatArmure = true;
 
         loadStatsApres();
 
@@ -624,7 +624,7 @@ public class Shop : Form
            
         // A purchase goes through only if an item is chosen and the coins cover the total price.
         // With 100 coins and a total price of 100, the purchase leaves 0 coins.
-        if(piecesor -(monArmure.Prix + monArme.Prix) >= 0 && (AchatArme || Achatarmure))
+        if(piecesor -(monArmure.Prix + monArme.Prix) >= 0 && (AchatArme || AchatArmure))
         {
 
             // The deduction is made in memory before the update, and the update then writes the
@@ -635,7 +635,7 @@ public class Shop : Form
 
                 // Chooses which columns to write from the two selection flags. If only the armour
                 // is chosen, the weapon column is left as it is.
-                if (Achatarmure == true)
+                if (AchatArmure == true)
                 {
                     if (AchatArme == true)
                     {
@@ -701,11 +701,11 @@ public class Shop : Form
         monArmure = new uneArmure() { Prix = 0 };
         Prix.Text = (monArmure.Prix + monArme.Prix).ToString();
 
-        // The same ordering applies here: the change handler runs first and sets Achatarmure and
+        // The same ordering applies here: the change handler runs first and sets AchatArmure and
         // shows the picture, and the lines below undo both.
         CBArmure.SelectedIndex = -1;
 
-        Achatarmure = false;
+        AchatArmure = false;
 
         loadStatsApres();
 
